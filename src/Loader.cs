@@ -20,7 +20,7 @@ public class Loader : BasePlugin
     {
         Logger = Log;
 
-        Log.LogMessage($"Loading {Loader.MODNAME}");
+        Log.LogMessage($"Loading {MODNAME}");
         
         // Must run before patching, because the postfix reads these fields on every gear build.
         Configuration.CreateAndBindAll();
@@ -28,6 +28,6 @@ public class Loader : BasePlugin
         // Applies only the patches declared in GearPatches, under this mod's Harmony ID.
         new Harmony(MODNAME).PatchAll(typeof(GearPatches));
 
-        Log.LogMessage($"Loaded {Loader.MODNAME}");
+        Log.LogMessage($"Loaded {MODNAME}");
     }
 }
